@@ -1,0 +1,23 @@
+using System.Net;
+using Xunit;
+
+namespace tinami.Tests
+{
+    public class id_slide_test
+    {
+        [Fact]
+        public void non_numeric_start_id_is_reported_and_nothing_is_fetched()
+        {
+            // Nothing listens on this port, so no request can leave the machine.
+            WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
+            Form1 form = new Form1();
+            form.Show();
+            form.TextBox1.Text = "abc";
+            form.TextBox6.Text = "10";
+            form_test.click_and_wait(form, form.button2);
+            Assert.Contains("開始数値が不正です。", form.kekka_box.Text);
+            Assert.DoesNotContain("/view/", form.kekka_box.Text);
+            form.Close();
+        }
+    }
+}
