@@ -370,15 +370,15 @@ namespace tinami
             // 
             this.RadioButton2.Location = new System.Drawing.Point(10, 46);
             this.RadioButton2.Name = "RadioButton2";
-            this.RadioButton2.Size = new System.Drawing.Size(104, 22);
+            this.RadioButton2.Size = new System.Drawing.Size(60, 22);
             this.RadioButton2.TabIndex = 1;
             this.RadioButton2.Text = "あり";
             // 
             // label5
             // 
-            this.label5.Location = new System.Drawing.Point(70, 49);
+            this.label5.Location = new System.Drawing.Point(80, 49);
             this.label5.Name = "label5";
-            this.label5.Size = new System.Drawing.Size(80, 16);
+            this.label5.Size = new System.Drawing.Size(70, 16);
             this.label5.TabIndex = 2;
             this.label5.Text = "ミリ秒";
             // 

@@ -111,7 +111,9 @@ namespace tinami
                             kanzen_filename = (down_targetfolder + down_targetfolder_coma + ext_coma_filename + coma_ext);
                         }
                         string down_targetfolder_icon = "";
-                        if (_Form1.CheckBox19.Checked)
+                        // The subfolder applies only when the template option is also on, as in
+                        // the original-size loop.
+                        if (_Form1.CheckBox19.Checked && _Form1.RadioButton19.Checked)
                         {
                             down_targetfolder_icon = _Form1.TextBox8.Text;
                             down_targetfolder_icon = kinshi_kansu_class.kinshi_kansu(down_targetfolder_icon, down_targetfolder_icon);
@@ -125,9 +127,8 @@ namespace tinami
                                 down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%key%", keyword);
                             }
                             System.IO.Directory.CreateDirectory(down_targetfolder + down_targetfolder_icon);
-                            // With the subfolder option on, the page goes inside the subfolder. If
-                            // RadioButton19 is off the template part is empty, so the name is only
-                            // the _p suffix plus the extension.
+                            // The page goes inside the subfolder under its template name and
+                            // _p suffix.
                             kanzen_filename = (down_targetfolder + down_targetfolder_icon + @"/" + down_targetfolder_coma + ext_coma_filename + coma_ext);
                             if (_Form1.CheckBox20.Checked)
                             {
@@ -280,8 +281,8 @@ namespace tinami
                         }
 
                         string down_targetfolder_icon_big = "";
-                        // In this loop the icon subfolder applies only when the template option is
-                        // also on. The comic loop does not require that.
+                        // The icon subfolder applies only when the template option is also on, as
+                        // in the comic loop.
                         if (_Form1.CheckBox19.Checked && _Form1.RadioButton19.Checked)
                         {
                             down_targetfolder_icon_big = _Form1.TextBox8.Text;

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Net;
 using Xunit;
 
@@ -18,6 +19,20 @@ namespace tinami.Tests
             Assert.Contains("開始数値が不正です。", form.kekka_box.Text);
             Assert.DoesNotContain("/view/", form.kekka_box.Text);
             form.Close();
+        }
+
+        [Fact]
+        public void slide_up_and_down_fetch_each_id_from_the_start_in_order()
+        {
+            using (site_stub site = new site_stub())
+            {
+                Form1 form = site.form();
+                form_test.id_slide(form, "2001", "2004");
+                form.RadioButton24.Checked = true;
+                form_test.id_slide(form, "2005", "2002");
+                Assert.Equal(new List<string> { "2001", "2002", "2003", "2005", "2004", "2003" }, site.views());
+                form.Close();
+            }
         }
     }
 }
