@@ -989,6 +989,8 @@ namespace tinami
             this.Controls.Add(this.kekka_box);
             this.Name = "Form1";
             this.Text = "tinami";
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.Form1_FormClosing);
+            this.Load += new System.EventHandler(this.Form1_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.groupBox2.ResumeLayout(false);

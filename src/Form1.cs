@@ -1,4 +1,6 @@
 using System;
+using System.IO;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 
@@ -46,6 +48,69 @@ namespace tinami
             if (select == 4)
             {
                 kekka_box.Text = mes_del;
+            }
+        }
+
+        //設定を読む
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            settei_kansu(this, false);
+        }
+
+        //設定を書く
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            settei_kansu(this, true);
+        }
+
+        //チェックボックス・ラジオボタン・テキストボックスを、名前をキーにしてプログラムの横の tinami.ini に読み書きする
+        void settei_kansu(Control oya, bool kaku)
+        {
+            string ini_path = Path.Combine(Application.StartupPath, "tinami.ini");
+            bool_to_text bool_to_text_inst = new bool_to_text();
+            foreach (Control ko in oya.Controls)
+            {
+                settei_kansu(ko, kaku);
+                string watashi = null;
+                if (ko is CheckBox)
+                {
+                    watashi = bool_to_text_inst.to_st(((CheckBox)ko).Checked);
+                }
+                if (ko is RadioButton)
+                {
+                    watashi = bool_to_text_inst.to_st(((RadioButton)ko).Checked);
+                }
+                if (ko is TextBox && !((TextBox)ko).ReadOnly)//リザルトボックスは除く
+                {
+                    watashi = ko.Text;
+                }
+                if (watashi == null)
+                {
+                    continue;
+                }
+                if (kaku)
+                {
+                    IniFileHandler.WritePrivateProfileString("Form1", ko.Name, watashi, ini_path);
+                    continue;
+                }
+                //キーが無いか値が空ならデザイナーの値のまま
+                StringBuilder uketori = new StringBuilder(1024);
+                if (IniFileHandler.GetPrivateProfileString("Form1", ko.Name, "", uketori, uketori.Capacity, ini_path) == 0)
+                {
+                    continue;
+                }
+                if (ko is CheckBox)
+                {
+                    ((CheckBox)ko).Checked = bool_to_text_inst.to_bool(uketori.ToString());
+                }
+                else if (ko is RadioButton)
+                {
+                    ((RadioButton)ko).Checked = bool_to_text_inst.to_bool(uketori.ToString());
+                }
+                else
+                {
+                    ko.Text = uketori.ToString();
+                }
             }
         }
 

@@ -36,6 +36,18 @@ namespace tinami.Tests
             Application.DoEvents();
         }
 
+        // The settings file that Form1 reads when shown and writes when closed.
+        public static readonly string ini = Path.Combine(Application.StartupPath, "tinami.ini");
+
+        // A new window with the designer's values, as at a first start.
+        public static Form1 new_form()
+        {
+            File.Delete(ini);
+            Form1 form = new Form1();
+            form.Show();
+            return form;
+        }
+
         public static void id_slide(Form1 form, string start, string end)
         {
             form.TextBox1.Text = start;
@@ -138,9 +150,7 @@ namespace tinami.Tests
 
         public Form1 form()
         {
-            Form1 form = new Form1();
-            form.Show();
-            return form;
+            return form_test.new_form();
         }
 
         public void Dispose()

@@ -11,8 +11,7 @@ namespace tinami.Tests
         {
             // Nothing listens on this port, so no request can leave the machine.
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
-            Form1 form = new Form1();
-            form.Show();
+            Form1 form = form_test.new_form();
             form.TextBox1.Text = "abc";
             form.TextBox6.Text = "10";
             form_test.click_and_wait(form, form.button2);
