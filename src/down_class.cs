@@ -57,9 +57,9 @@ namespace tinami
 
 
             string description = "";
-            // The lazy (.+?) stops at the first closing quote, so the description is only the
-            // og:description attribute value.
-            description = reg_chu_instance.reg_chu_kan_single(get_data, "og:description\" content=\"(.+?)\"", description);
+            // The lazy (.*?) stops at the first closing quote, so the description is only the
+            // og:description attribute value, empty when that is.
+            description = reg_chu_instance.reg_chu_kan_single(get_data, "og:description\" content=\"(.*?)\"", description);
             // The page counter starts at 1 and rises once per comic page. It gives the _p1, _p2…
             // suffix.
             int zoku_umber = 1;

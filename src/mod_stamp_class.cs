@@ -20,12 +20,6 @@ namespace tinami
         //＊＊＊＊＊＊＊＊＊＊＊＊日時変更メソッド＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊＊
         public void mod_stamp(string ukeire,string ukeire2)
         {
-            //URI形式チェック
-            if (!Regex.IsMatch(ukeire, @"^https?.*", RegexOptions.IgnoreCase))
-            {
-                return;
-            }
-
             try
             {
                 //日時表示

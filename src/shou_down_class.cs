@@ -30,7 +30,7 @@ namespace tinami
                 return;
             }
             string description = "";
-            description = reg_chu_instance.reg_chu_kan_single(get_data, "og:description\" content=\"(.+?)\"", description);
+            description = reg_chu_instance.reg_chu_kan_single(get_data, "og:description\" content=\"(.*?)\"", description);
             string shou_ext = Path.GetExtension(shou);
             coma_filename = Path.GetFileName(shou);
             // Without a template, the main image keeps its URL file name, as the original does.

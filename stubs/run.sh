@@ -1,7 +1,8 @@
 #!/bin/sh
 # The start command: builds the program, starts the site stand-in (stubs/site_server.py) and then
 # the program under Mono with http_proxy pointing at the stand-in, in the working folder work/
-# (downloads, キーワード.txt and id.txt go there; the stand-in's log is work/site.log).
+# (downloads, キーワード.txt and id.txt go there, with the exif_write.exe stand-in; the stand-in's
+# log is work/site.log).
 # PORT, WORKS (a catalogue of one's own), SITE_USER and SITE_PASSWORD may be set from outside.
 set -e
 top=$(cd "$(dirname "$0")/.." && pwd)
@@ -12,5 +13,6 @@ python3 "$top/stubs/site_server.py" "$port" --works "${WORKS:-$top/stubs/works.j
     --user "${SITE_USER:-tinami}" --password "${SITE_PASSWORD:-tinami}" > "$top/work/site.log" 2>&1 &
 site=$!
 trap 'kill $site' EXIT
+cp -p "$top/stubs/exif_write.exe" "$top/work/"
 cd "$top/work"
 http_proxy=http://127.0.0.1:$port mono "$top/src/bin/Debug/net48/tinami.exe"

@@ -1,4 +1,6 @@
+using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.IO;
 using Xunit;
 
@@ -88,6 +90,55 @@ namespace tinami.Tests
                 form.CheckBox18.Checked = true;
                 form_test.id_slide(form, "2004", "2005");
                 Assert.Equal(new List<string> { "2004_main.jpg" }, site.files());
+                form.Close();
+            }
+        }
+
+        static string exif(string file, string tag)
+        {
+            ProcessStartInfo info = new ProcessStartInfo("exiftool", "-s3 -" + tag + " " + file);
+            info.UseShellExecute = false;
+            info.RedirectStandardOutput = true;
+            Process process = Process.Start(info);
+            string watashi = process.StandardOutput.ReadToEnd().Trim();
+            process.WaitForExit();
+            return watashi;
+        }
+
+        [Fact]
+        public void exif_holds_title_and_author_in_a_jpeg_only_and_needs_exif_write_exe()
+        {
+            using (site_stub site = new site_stub())
+            {
+                Form1 form = site.form();
+                form.CheckBox23.Checked = true;
+                form_test.id_slide(form, "2002", "2003");
+                Assert.Contains("exif_write.exeが無いです。", form.kekka_box.Text);
+                Assert.Equal("", exif("2002_main.jpg", "Artist"));
+
+                File.Copy(Path.Combine(site_stub.top, "stubs", "exif_write.exe"), "exif_write.exe");
+                form.RadioButton6.Checked = true;
+                form.CheckBox2.Checked = true;
+                form_test.id_slide(form, "2002", "2006");
+                Assert.Equal("山の昼", exif("2002_main.jpg", "XPTitle"));
+                Assert.Equal("作者8", exif("2002_main.jpg", "Artist"));
+                Assert.Equal("昼の山", exif("2002_main.jpg", "XPComment"));
+                Assert.Equal("山の漫画", exif("2003_p2.jpg", "XPTitle"));
+                Assert.Equal("", exif("2003_p2.jpg", "XPComment"));
+                Assert.Equal("", exif("2005_main.png", "XPTitle"));
+                form.Close();
+            }
+        }
+
+        [Fact]
+        public void file_date_becomes_the_post_date()
+        {
+            using (site_stub site = new site_stub())
+            {
+                Form1 form = site.form();
+                form.CheckBox21.Checked = true;
+                form_test.id_slide(form, "2002", "2003");
+                Assert.Equal(DateTime.Parse("2026-02-02 12:00:00"), File.GetLastWriteTime("2002_main.jpg"));
                 form.Close();
             }
         }
