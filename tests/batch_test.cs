@@ -61,7 +61,7 @@ namespace tinami.Tests
         }
 
         [Fact]
-        public void keyword_is_kept_once_in_the_list_and_each_line_is_searched()
+        public void keyword_and_id_are_kept_once_in_their_lists_and_each_line_is_searched()
         {
             using (site_stub site = new site_stub())
             {
@@ -75,6 +75,14 @@ namespace tinami.Tests
                 form_test.click_and_wait(form, form.button1);
                 Assert.Equal(new[] { "山の昼", "山の朝" }, File.ReadAllLines("キーワード.txt", sjis));
                 Assert.Equal(new List<string> { "2001_main.jpg", "2002_main.jpg" }, site.files());
+
+                File.WriteAllText("id.txt", "08\r\n", sjis);
+                form.RadioButton3.Checked = true;
+                form.TextBox6.Text = "8";
+                form.RadioButton22.Checked = true;
+                form_test.click_and_wait(form, form.button1);
+                Assert.Equal(new[] { "08" }, File.ReadAllLines("id.txt", sjis));
+                Assert.Contains(site.log(), l => l.Contains("/search/list?prof_id=08&"));
                 form.Close();
             }
         }

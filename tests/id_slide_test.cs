@@ -33,5 +33,25 @@ namespace tinami.Tests
                 form.Close();
             }
         }
+
+        [Fact]
+        public void random_slide_fetches_ids_between_lowest_and_highest_until_stopped()
+        {
+            using (site_stub site = new site_stub())
+            {
+                Form1 form = site.form();
+                form.RadioButton26.Checked = true;
+                form.TextBox1.Text = "2001";
+                form.TextBox6.Text = "2003";
+                form_test.click_and_wait(form, form.button2, () =>
+                {
+                    if (site.views().Count < 5) return false;
+                    form.button3.PerformClick();
+                    return true;
+                });
+                Assert.All(site.views(), id => Assert.Contains(id, new[] { "2001", "2002" }));
+                form.Close();
+            }
+        }
     }
 }
