@@ -29,6 +29,30 @@ namespace tinami.Tests
         }
 
         [Fact]
+        public void search_options_narrow_the_keyword_search()
+        {
+            using (site_stub site = new site_stub())
+            {
+                Form1 form = site.form();
+                form.TextBox1.Text = "山 昼";
+                form_test.click_and_wait(form, form.button1);
+                Assert.Equal(new List<string> { "2002_main.jpg" }, site.files());
+
+                form.RadioButton13.Checked = true;
+                form_test.click_and_wait(form, form.button1);
+                Assert.Equal(new List<string> { "2001_main.jpg", "2002_main.jpg", "2005_main.png" }, site.files());
+
+                form.CheckBox8.Checked = true;
+                form.CheckBox2.Checked = true;
+                form_test.click_and_wait(form, form.button1);
+                Assert.Contains(site.log(), l => l.Contains("&search=or&") && l.Contains("&type[]=2&"));
+                Assert.Equal(6, site.files().Count);
+                Assert.Contains("2003_p3.jpg", site.files());
+                form.Close();
+            }
+        }
+
+        [Fact]
         public void creator_id_saves_only_that_creators_works()
         {
             using (site_stub site = new site_stub())
