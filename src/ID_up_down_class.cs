@@ -85,7 +85,7 @@ namespace tinami
             mini = 0;
             int maxi;
             maxi = 0;
-            // If parsing fails, all four numbers stay 0 and kaishi_st stays empty.
+            // If parsing fails (an empty field passes the checks above), the run stops like them.
             try
             {
                 syuryou = int.Parse(_Form1.TextBox6.Text);
@@ -98,6 +98,7 @@ namespace tinami
             {
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ex1.Message, 2);
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "開始ID、終了IDに数字以外の文字列があると思われます。", 2);
+                frm_wait.stop_flag = "stop";
             }
 
             while(frm_wait.stop_flag == "start"){

@@ -7,7 +7,7 @@ namespace tinami.Tests
     public class id_slide_test
     {
         [Fact]
-        public void non_numeric_start_id_is_reported_and_nothing_is_fetched()
+        public void non_numeric_or_empty_id_is_reported_and_nothing_is_fetched()
         {
             // Nothing listens on this port, so no request can leave the machine.
             WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:9");
@@ -16,6 +16,8 @@ namespace tinami.Tests
             form.TextBox6.Text = "10";
             form_test.click_and_wait(form, form.button2);
             Assert.Contains("開始数値が不正です。", form.kekka_box.Text);
+            form_test.id_slide(form, "10", "");
+            Assert.Contains("開始ID、終了IDに数字以外の文字列があると思われます。", form.kekka_box.Text);
             Assert.DoesNotContain("/view/", form.kekka_box.Text);
             form.Close();
         }
