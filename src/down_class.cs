@@ -261,8 +261,7 @@ namespace tinami
                             );
                         coma_filename = System.IO.Path.GetFileName(big_filename);
                         string down_targetfolder_big = "";
-                        // Without a template, the original keeps its URL file name. The _p page
-                        // suffix is not added here.
+                        // Without a template, the original keeps its URL file name.
                         kanzen_filename = (down_targetfolder + coma_filename);
                         if (_Form1.RadioButton19.Checked)
                         {
@@ -276,6 +275,11 @@ namespace tinami
                             {
                                 keyword = kinshi_kansu_class.kinshi_kansu(keyword, keyword);
                                 down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%key%", keyword);
+                            }
+                            // With more than one original, each takes the _p page suffix, as comic pages do.
+                            if (big_array_arra.Count > 1)
+                            {
+                                down_targetfolder_big = down_targetfolder_big + "_p" + (big_array_arra.IndexOf(big) + 1);
                             }
                             kanzen_filename = (down_targetfolder + down_targetfolder_big + big_ext);
                         }

@@ -11,7 +11,7 @@ standard output: method, URL and the cookies it carried.
 
 A work in the catalogue: {"id", "title", "creator", "creator_id", "date": "YYYY-MM-DD HH:MM:SS",
 and optionally "description", "type" (the number type[] sends, 1 by default), "tags", "pages"
-(comic pages, 0 for an illustration), "original" (has an original-size image), "age"
+(comic pages, 0 for an illustration), "original" (has original-size images), "age"
 (age-restricted), "ext" (the main image's extension, jpg by default)}.
 """
 import argparse, hashlib, html, json, os, re, struct, zlib
@@ -192,8 +192,9 @@ class Handler(BaseHTTPRequestHandler):
         work = self.work(url.path)
         if work and field("action_view_original"):
             body = "<html><body>"
-            if work["original"] and field("ethna_csrf") == token(work["id"]):
-                body += '<img src="%s" />' % image_url("original", work, "original." + work["ext"])
+            if work["original"] and field("ethna_csrf") == token(work["id"]):  # a comic: one a page
+                names = ["p%d_original.jpg" % n for n in range(1, work["pages"] + 1)] or ["original." + work["ext"]]
+                body += "".join('<img src="%s" />' % image_url("original", work, name) for name in names)
             return self.reply(200, body + "</body></html>")
         return self.reply(404, "Not Found")
 

@@ -95,7 +95,7 @@ namespace tinami.Tests
             }
             works.Add(work(2001, "山の朝", 8, "2026-02-01 06:00:00", "\"山\"", ", \"original\": true"));
             works.Add(work(2002, "山の昼", 8, "2026-02-02 12:00:00", "\"山\", \"昼\"", ", \"description\": \"昼の山\""));
-            works.Add(work(2003, "山の漫画", 8, "2026-02-03 15:00:00", "\"山\"", ", \"type\": 2, \"pages\": 3"));
+            works.Add(work(2003, "山の漫画", 8, "2026-02-03 15:00:00", "\"山\"", ", \"type\": 2, \"pages\": 3, \"original\": true"));
             works.Add(work(2004, "山の夜", 8, "2026-02-04 22:00:00", "\"山\"", ", \"age\": true"));
             works.Add(work(2005, "山の絵", 8, "2026-02-05 09:30:00", "\"山\"", ", \"ext\": \"png\""));
             return "[" + string.Join(",\n", works) + "]";

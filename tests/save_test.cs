@@ -33,6 +33,13 @@ namespace tinami.Tests
                 form.CheckBox3.Checked = true;
                 form_test.id_slide(form, "2001", "2003");
                 Assert.Equal(new List<string> { "2001_original.jpg", "2002_main.jpg" }, site.files());
+
+                // A comic's originals take the template name with a page suffix.
+                form.RadioButton19.Checked = true;
+                form.TextBox7.Text = "%title%";
+                form_test.id_slide(form, "2001", "2004");
+                Assert.Equal(new List<string> { "2001_original.jpg", "2002_main.jpg", "山の昼.jpg", "山の朝.jpg",
+                    "山の漫画_p1.jpg", "山の漫画_p2.jpg", "山の漫画_p3.jpg" }, site.files());
                 form.Close();
             }
         }
