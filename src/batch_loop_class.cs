@@ -97,11 +97,12 @@ namespace tinami
             if (!string.IsNullOrEmpty(_Form1.TextBox1.Text))
             {
 
-            string[] keyword_array = null;
+            string[] keyword_array = new string[0];
 
             if (File.Exists("キーワード.txt"))
             {
               keyword_array = hokanb_st("キーワード.txt", keyword_array);
+            }
 
           
 
@@ -154,8 +155,6 @@ namespace tinami
 
                 }
 
-                
-              }  
             }
           }
 
@@ -165,11 +164,12 @@ namespace tinami
             if (!string.IsNullOrEmpty(_Form1.TextBox6.Text))
             {
 
-            string[] keyword_array = null;
+            string[] keyword_array = new string[0];
 
             if (File.Exists("id.txt"))
             {
               keyword_array = hokanb_st("id.txt", keyword_array);
+            }
 
           
 
@@ -217,9 +217,7 @@ namespace tinami
                 }
 
                 }
-                
 
-              }//if (File.Exists("id.txt"))
             }
           }
         }//if (_Form1.CheckBox22.Checked) //キーワード、IDをファイルに保存

@@ -89,19 +89,22 @@ namespace tinami.Tests
         {
             using (site_stub site = new site_stub())
             {
+                // Neither list is there at first: the first save makes it.
                 Encoding sjis = Encoding.GetEncoding("shift_jis");
-                File.WriteAllText("キーワード.txt", "山の昼\r\n", sjis);
                 Form1 form = site.form();
-                form.TextBox1.Text = "山の朝";
+                form.TextBox1.Text = "山の昼";
                 form.CheckBox22.Checked = true;
+                form_test.click_and_wait(form, form.button1);
+                form.TextBox1.Text = "山の朝";
                 form.RadioButton21.Checked = true;
                 form_test.click_and_wait(form, form.button1);
                 form_test.click_and_wait(form, form.button1);
                 Assert.Equal(new[] { "山の昼", "山の朝" }, File.ReadAllLines("キーワード.txt", sjis));
                 Assert.Equal(new List<string> { "2001_main.jpg", "2002_main.jpg" }, site.files());
 
-                File.WriteAllText("id.txt", "08\r\n", sjis);
                 form.RadioButton3.Checked = true;
+                form.TextBox6.Text = "08";
+                form_test.click_and_wait(form, form.button1);
                 form.TextBox6.Text = "8";
                 form.RadioButton22.Checked = true;
                 form_test.click_and_wait(form, form.button1);
