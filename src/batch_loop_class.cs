@@ -68,7 +68,7 @@ namespace tinami
     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "ログイン認証にポストしてクッキーを取得します。", 2);
     //ログイン認証にポスト、クッキー取得
     http_post_class http_post_inst = new http_post_class(_Form1);
-    http_post_inst.http_post("http://www.tinami.com/", post_login_str, "http://www.tinami.com/login", "");
+    http_post_inst.http_post("https://www.tinami.com/", post_login_str, "https://www.tinami.com/login", "");
 
 
     //キーワードも指定されていればキーワードを取得

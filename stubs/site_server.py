@@ -5,16 +5,19 @@ for the patterns that main_loop_class, down_class and shou_down_class look for.
 
 It is reached as an HTTP proxy (http_proxy=http://127.0.0.1:PORT), so requests arrive with
 absolute URLs and the host names in the program stay as they are. Each request is printed to
-standard output: method, URL and the cookies it carried.
+standard output: method, URL and the cookies it carried. With --trust DIR it also serves
+https://www.tinami.com through CONNECT, with a certificate of its own that it makes once with openssl
+in DIR and puts in DIR/.mono/new-certs/Trust, where Mono looks for trusted roots when the program
+runs with XDG_CONFIG_HOME=DIR.
 
-    python3 stubs/site_server.py PORT [--works stubs/works.json] [--user NAME --password PASS]
+    python3 stubs/site_server.py PORT [--works stubs/works.json] [--user NAME --password PASS] [--trust DIR]
 
 A work in the catalogue: {"id", "title", "creator", "creator_id", "date": "YYYY-MM-DD HH:MM:SS",
 and optionally "description", "type" (the number type[] sends, 1 by default), "tags", "pages"
 (comic pages, 0 for an illustration), "original" (has original-size images), "age"
 (age-restricted), "ext" (the main image's extension, jpg by default)}.
 """
-import argparse, hashlib, html, json, os, re, struct, zlib
+import argparse, hashlib, html, json, os, re, shutil, ssl, struct, subprocess, zlib
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import parse_qs, urlsplit
 
@@ -32,6 +35,21 @@ def load_works(path):
             w.setdefault(key, value)
     works.sort(key=lambda w: (w["date"], w["id"]), reverse=True)  # newest first
     return works
+
+
+def tls_context(folder):
+    cert, key = os.path.join(folder, "site.pem"), os.path.join(folder, "site.key")
+    if not os.path.exists(cert):
+        os.makedirs(os.path.join(folder, ".mono", "new-certs", "Trust"), exist_ok=True)
+        subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650",
+                        "-subj", "/CN=www.tinami.com", "-addext", "subjectAltName=DNS:www.tinami.com",
+                        "-keyout", key, "-out", cert], check=True, capture_output=True)
+        name = subprocess.run(["openssl", "x509", "-hash", "-noout", "-in", cert],
+                              check=True, capture_output=True, text=True).stdout.strip()
+        shutil.copy(cert, os.path.join(folder, ".mono", "new-certs", "Trust", name + ".0"))
+    context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
+    context.load_cert_chain(cert, key)
+    return context
 
 
 def token(work_id):
@@ -132,6 +150,8 @@ def view_page(work):
 
 
 class Handler(BaseHTTPRequestHandler):
+    tunnel = ""  # "https://www.tinami.com" inside a CONNECT tunnel, whose request paths are relative
+
     def cookies(self):
         pairs = (p.split("=", 1) for p in self.headers.get("Cookie", "").split(";") if "=" in p)
         return {k.strip(): v.strip() for k, v in pairs}
@@ -151,7 +171,7 @@ class Handler(BaseHTTPRequestHandler):
         pass
 
     def log(self):
-        print("%s %s cookie=%s" % (self.command, self.path, self.headers.get("Cookie", "")), flush=True)
+        print("%s %s%s cookie=%s" % (self.command, self.tunnel, self.path, self.headers.get("Cookie", "")), flush=True)
 
     def work(self, path):
         match = re.fullmatch(r"/view/([0-9]+)", path)
@@ -200,7 +220,14 @@ class Handler(BaseHTTPRequestHandler):
 
     def do_CONNECT(self):
         self.log()
-        self.reply(405, "CONNECT is not served by the stand-in")
+        if not self.server.tls or self.path != "www.tinami.com:443":
+            return self.reply(405, "CONNECT is not served by the stand-in")
+        self.send_response(200)
+        self.end_headers()
+        self.tunnel = "https://www.tinami.com"
+        self.connection = self.server.tls.wrap_socket(self.connection, server_side=True)
+        self.rfile, self.wfile = self.connection.makefile("rb"), self.connection.makefile("wb")
+        self.close_connection = False  # handle() goes on with the tunnel's requests
 
 
 def main():
@@ -209,10 +236,12 @@ def main():
     parser.add_argument("--works", default=os.path.join(os.path.dirname(__file__), "works.json"))
     parser.add_argument("--user", default="tinami")
     parser.add_argument("--password", default="tinami")
+    parser.add_argument("--trust")
     args = parser.parse_args()
     server = ThreadingHTTPServer(("127.0.0.1", args.port), Handler)
     server.works = load_works(args.works)
     server.user, server.password = args.user, args.password
+    server.tls = args.trust and tls_context(args.trust)
     print("listening on 127.0.0.1:%d" % args.port, flush=True)
     server.serve_forever()
 

@@ -150,6 +150,8 @@ namespace tinami.Tests
                 Assert.Equal(2, views.Count);
                 Assert.DoesNotContain("session=", views[0]);
                 Assert.Contains("session=", views[1]);
+                Assert.Equal(2, site.log().Count(l => l.StartsWith("POST https://www.tinami.com/ ")));
+                Assert.DoesNotContain(site.log(), l => l.StartsWith("POST http://www.tinami.com/ "));
                 form.Close();
             }
         }

@@ -68,6 +68,9 @@ namespace tinami.Tests
 
         public static readonly string top = find_top();
 
+        // Where the stand-in keeps its https certificate, and Mono, in this process, its trusted roots.
+        static readonly string trust = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "trust");
+
         static string find_top()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
@@ -111,7 +114,8 @@ namespace tinami.Tests
             int port = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
             ProcessStartInfo info = new ProcessStartInfo("python3", "-u \"" + Path.Combine(top, "stubs", "site_server.py") + "\" " + port
-                + " --works \"" + Path.Combine(_root, "works.json") + "\" --user yamada --password himitsu");
+                + " --works \"" + Path.Combine(_root, "works.json") + "\" --user yamada --password himitsu --trust \"" + trust + "\"");
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", trust);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             _process = Process.Start(info);
