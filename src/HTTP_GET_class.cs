@@ -63,6 +63,7 @@ namespace tinami
             {
                 HttpWebResponse response = (HttpWebResponse)we.Response;
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "エラー" + response.StatusCode.ToString(), 2);
+                response.Close();
             }
             else
             {

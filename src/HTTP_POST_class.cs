@@ -82,6 +82,10 @@ namespace tinami
             catch (WebException webex)
             {
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), webex.Message, 2);
+                if (webex.Response != null)
+                {
+                    webex.Response.Close();
+                }
             }
             catch (System.Exception ex)
             {
