@@ -96,10 +96,11 @@ namespace tinami
                             down_targetfolder_coma = kinshi_kansu_class.kinshi_kansu(down_targetfolder_coma, down_targetfolder_coma);
                             // The template is sanitised before the placeholders are filled in, so
                             // the substituted values are never re-sanitised here. Because "%saku%"
-                            // needs a "%" right after "saku", it does not consume "%saku_id%".
+                            // needs a "%" right after "saku", it does not consume "%saku_id%". A "$" in
+                            // the title or author is doubled so that Regex.Replace keeps it as it is.
                             down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%id%", gazo_id);
-                            down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%title%", saku_name);
-                            down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%saku%", saku_name2);
+                            down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%title%", saku_name.Replace("$", "$$"));
+                            down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%saku%", saku_name2.Replace("$", "$$"));
                             down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -118,8 +119,8 @@ namespace tinami
                             down_targetfolder_icon = _Form1.TextBox8.Text;
                             down_targetfolder_icon = kinshi_kansu_class.kinshi_kansu(down_targetfolder_icon, down_targetfolder_icon);
                             down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%id%", gazo_id);
-                            down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%title%", saku_name);
-                            down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%saku%", saku_name2);
+                            down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%title%", saku_name.Replace("$", "$$"));
+                            down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%saku%", saku_name2.Replace("$", "$$"));
                             down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -140,11 +141,14 @@ namespace tinami
                                     reg_chu_st_class reg_chu_st_instance_2 = new reg_chu_st_class(_Form1);
                                     icon = reg_chu_st_instance_2.reg_chu_kan(get_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.0-9a-zA-Z]+.(jpg|jpeg|png|gif)). class=.prof_img", icon);
                                     // If no absolute icon URL is found, a site-relative path is
-                                    // tried and the site root is prepended to it.
+                                    // tried and the site root is prepended to it, when there is one.
                                     if (string.IsNullOrEmpty(icon))
                                     {
                                         icon = reg_chu_st_instance_2.reg_chu_kan(get_data, @"<img src=./([\/\-_.0-9a-zA-Z]+.(jpg|jpeg|png|gif)). class=.prof_img", icon);
-                                        icon = "http://www.tinami.com/" + icon;
+                                        if (!string.IsNullOrEmpty(icon))
+                                        {
+                                            icon = "http://www.tinami.com/" + icon;
+                                        }
                                     }
                                     if (!(string.IsNullOrEmpty(icon)))
                                     {
@@ -268,8 +272,8 @@ namespace tinami
                             down_targetfolder_big = _Form1.TextBox7.Text;
                             down_targetfolder_big = kinshi_kansu_class.kinshi_kansu(down_targetfolder_big, down_targetfolder_big);
                             down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%id%", gazo_id);
-                            down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%title%", saku_name);
-                            down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%saku%", saku_name2);
+                            down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%title%", saku_name.Replace("$", "$$"));
+                            down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%saku%", saku_name2.Replace("$", "$$"));
                             down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -292,8 +296,8 @@ namespace tinami
                             down_targetfolder_icon_big = _Form1.TextBox8.Text;
                             down_targetfolder_icon_big = kinshi_kansu_class.kinshi_kansu(down_targetfolder_icon_big, down_targetfolder_icon_big);
                             down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%id%", gazo_id);
-                            down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%title%", saku_name);
-                            down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%saku%", saku_name2);
+                            down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%title%", saku_name.Replace("$", "$$"));
+                            down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%saku%", saku_name2.Replace("$", "$$"));
                             down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {

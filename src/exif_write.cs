@@ -61,7 +61,10 @@ public class exif_write
         {
             // Blocks until exif_write.exe exits, so the file is finished before this method
             // returns. A start failure is reported, but a nonzero exit code is not checked.
-            System.Diagnostics.Process.Start(processInfo).WaitForExit();
+            using (System.Diagnostics.Process process = System.Diagnostics.Process.Start(processInfo))
+            {
+                process.WaitForExit();
+            }
         }
         catch(Exception ex)
         {

@@ -84,8 +84,8 @@ namespace tinami
             kinshi_class kinshi_kansu_class = new kinshi_class();
             string watashi = kinshi_kansu_class.kinshi_kansu(template, template);
             watashi = Regex.Replace(watashi, "%id%", gazo_id);
-            watashi = Regex.Replace(watashi, "%title%", saku_name);
-            watashi = Regex.Replace(watashi, "%saku%", saku_name2);
+            watashi = Regex.Replace(watashi, "%title%", saku_name.Replace("$", "$$"));
+            watashi = Regex.Replace(watashi, "%saku%", saku_name2.Replace("$", "$$"));
             watashi = Regex.Replace(watashi, "%saku_id%", prof_id);
             if (_Form1.RadioButton4.Checked)
             {
