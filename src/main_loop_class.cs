@@ -194,8 +194,9 @@ namespace tinami
                 if (_Form1.RadioButton4.Checked)
                 {
                     // Every filter piece begins with & and unselected ones are empty strings, so
-                    // they join without gaps or stray separators.
-                    open_status = "http://www.tinami.com/search/list?prof_id=&keyword=" + keyword + kensaku_bool + kensaku_szoku1 + kensaku_period + kensaku_db + kensaku_kate4 + kensaku_kate3 + kensaku_kate2 + kensaku_kate1 + kensaku_toke + kensaku_toke2 + kensaku_cate + kensaku_cate2 + kensaku_cate3 + kensaku_cate4 + kensaku_ranking + kensaku_favorite + "&offset=" + fabo_st;
+                    // they join without gaps or stray separators. The keyword is escaped, so a & or
+                    // + in it stays part of it.
+                    open_status = "http://www.tinami.com/search/list?prof_id=&keyword=" + Uri.EscapeDataString(keyword) + kensaku_bool + kensaku_szoku1 + kensaku_period + kensaku_db + kensaku_kate4 + kensaku_kate3 + kensaku_kate2 + kensaku_kate1 + kensaku_toke + kensaku_toke2 + kensaku_cate + kensaku_cate2 + kensaku_cate3 + kensaku_cate4 + kensaku_ranking + kensaku_favorite + "&offset=" + fabo_st;
                 }
 
                 _Form1.open_url = open_status;

@@ -48,6 +48,11 @@ namespace tinami.Tests
                 Assert.Contains(site.log(), l => l.Contains("&search=or&") && l.Contains("&type[]=2&"));
                 Assert.Equal(6, site.files().Count);
                 Assert.Contains("2003_p3.jpg", site.files());
+
+                // A & in the keyword stays in the keyword.
+                form.TextBox1.Text = "山&昼";
+                form_test.click_and_wait(form, form.button1);
+                Assert.Contains(site.log(), l => l.Contains("keyword=%E5%B1%B1%26%E6%98%BC&"));
                 form.Close();
             }
         }
