@@ -39,14 +39,15 @@ def load_works(path):
 
 def tls_context(folder):
     cert, key = os.path.join(folder, "site.pem"), os.path.join(folder, "site.key")
+    trust = os.path.join(folder, ".mono", "new-certs", "Trust")
     if not os.path.exists(cert):
-        os.makedirs(os.path.join(folder, ".mono", "new-certs", "Trust"), exist_ok=True)
+        os.makedirs(trust, exist_ok=True)
         subprocess.run(["openssl", "req", "-x509", "-newkey", "rsa:2048", "-nodes", "-days", "3650",
                         "-subj", "/CN=www.tinami.com", "-addext", "subjectAltName=DNS:www.tinami.com",
                         "-keyout", key, "-out", cert], check=True, capture_output=True)
         name = subprocess.run(["openssl", "x509", "-hash", "-noout", "-in", cert],
                               check=True, capture_output=True, text=True).stdout.strip()
-        shutil.copy(cert, os.path.join(folder, ".mono", "new-certs", "Trust", name + ".0"))
+        shutil.copy(cert, os.path.join(trust, name + ".0"))
     context = ssl.SSLContext(ssl.PROTOCOL_TLS_SERVER)
     context.load_cert_chain(cert, key)
     return context
