@@ -20,9 +20,9 @@ namespace tinami
 
 
     //通常のWebページの取得
-    public string http_get_kansu(string uketeroi, string watashi) {
+    public string http_get_kansu(string uketori, string watashi) {
         //URI形式チェック
-        if (!Regex.IsMatch(uketeroi, "^https?.*", RegexOptions.IgnoreCase))
+        if (!Regex.IsMatch(uketori, "^https?.*", RegexOptions.IgnoreCase))
         {
             // Anything not starting with http or https is rejected before a request is made, and
             // the caller gets an empty string.
@@ -34,7 +34,7 @@ namespace tinami
         try
         {
             //リクエストの作成
-            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(uketeroi);
+            HttpWebRequest req = (HttpWebRequest)WebRequest.Create(uketori);
             //    '18禁チェックが出たとき
             if (_Form1.CheckBox18.Checked)
             {

@@ -62,9 +62,9 @@ namespace tinami
             description = reg_chu_instance.reg_chu_kan_single(get_data, "og:description\" content=\"(.*?)\"", description);
             // The page counter starts at 1 and rises once per comic page. It gives the _p1, _p2…
             // suffix.
-            int zoku_umber = 1;
-            string cv_zoku_umber = null;
-            cv_zoku_umber = (zoku_umber.ToString());
+            int zoku_number = 1;
+            string cv_zoku_number = null;
+            cv_zoku_number = (zoku_number.ToString());
             string coma_filename = "";
             if (_Form1.CheckBox2.Checked)
             {
@@ -72,12 +72,12 @@ namespace tinami
                 if (System.Text.RegularExpressions.Regex.IsMatch(get_data, @"\/img[0-9]+\/view/page\/.*gif", RegexOptions.IgnoreCase))
                 {
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ("漫画です。"), 2);
-                    ArrayList coma_array_arra = new System.Collections.ArrayList();
+                    ArrayList coma_array = new System.Collections.ArrayList();
                     reg_chu_Array_class reg_chu_Array_class_instance = new reg_chu_Array_class(_Form1);
                     // Only image URLs followed by a width attribute are collected, which keeps
                     // page images and drops other links.
-                    coma_array_arra = reg_chu_Array_class_instance.reg_chu_kan_Array(get_data, @"(http://[-_./a-z0-9A-Z]+tinami.com/[-_./a-z0-9A-Z]+.(jpg|png|gif|jpeg))..width", coma_array_arra);
-                    foreach (string coma in coma_array_arra)
+                    coma_array = reg_chu_Array_class_instance.reg_chu_kan_Array(get_data, @"(http://[-_./a-z0-9A-Z]+tinami.com/[-_./a-z0-9A-Z]+.(jpg|png|gif|jpeg))..width", coma_array);
+                    foreach (string coma in coma_array)
                     {
                         coma_filename = System.IO.Path.GetFileName(coma);
                         string ext_coma_filename = "";
@@ -86,7 +86,7 @@ namespace tinami
                         // The suffix is applied only to template names. With template "%title%",
                         // title "abc" and a second page saved as .png, the file is folder +
                         // "abc_p2.png".
-                        ext_coma_filename = ("_p" + cv_zoku_umber);
+                        ext_coma_filename = ("_p" + cv_zoku_number);
                         // Without a template, the file keeps the name it has in the URL.
                         kanzen_filename = (down_targetfolder + coma_filename);
                         string down_targetfolder_coma = "";
@@ -153,7 +153,7 @@ namespace tinami
                                     if (!(string.IsNullOrEmpty(icon)))
                                     {
                                         web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                                        web_client_down_class_instance.web_cleint_down_kan(icon, down_targetfolder + down_targetfolder_icon + @"/folder.jpg", param2);
+                                        web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon + @"/folder.jpg", param2);
                                     }
                                 }
                             }
@@ -170,14 +170,14 @@ namespace tinami
                             {
                                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                                 web_client_down_class web_client_down_class_instance_2 = new web_client_down_class(_Form1);
-                                web_client_down_class_instance_2.web_cleint_down_kan(coma, kanzen_filename, param2);
+                                web_client_down_class_instance_2.web_client_down_kan(coma, kanzen_filename, param2);
                             }
                         }
                         else
                         {
                             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                             web_client_down_class web_client_down_class_instance_3 = new web_client_down_class(_Form1);
-                            web_client_down_class_instance_3.web_cleint_down_kan(coma, kanzen_filename, param2);
+                            web_client_down_class_instance_3.web_client_down_kan(coma, kanzen_filename, param2);
                         }
 
                         // The existence check covers a download that failed or was skipped, so
@@ -201,8 +201,8 @@ namespace tinami
                                 mod_stamp_class_instance.mod_stamp(get_data, kanzen_filename);
                             }
                         }
-                        zoku_umber++;
-                        cv_zoku_umber = (zoku_umber.ToString());
+                        zoku_number++;
+                        cv_zoku_number = (zoku_number.ToString());
                         if (form1.stop_flag == "stop")
                         {
                             return;
@@ -252,12 +252,12 @@ namespace tinami
                         return;
                     }
                     string big_filename = "";
-                    System.Collections.ArrayList big_array_arra = new System.Collections.ArrayList();
+                    System.Collections.ArrayList big_array = new System.Collections.ArrayList();
                     reg_chu_Array_class reg_chu_Array_class_instance_2 = new reg_chu_Array_class(_Form1);
                     // Every site image URL in the POST response is downloaded, not just the first
                     // one.
-                    big_array_arra = reg_chu_Array_class_instance_2.reg_chu_kan_Array(post_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.a-z0-9A-Z]+.(jpg|png|gif|jpeg))", big_array_arra);
-                    foreach (string big in big_array_arra)
+                    big_array = reg_chu_Array_class_instance_2.reg_chu_kan_Array(post_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.a-z0-9A-Z]+.(jpg|png|gif|jpeg))", big_array);
+                    foreach (string big in big_array)
                     {
                         big_filename = big;
                         string big_ext = ".jpg";
@@ -281,9 +281,9 @@ namespace tinami
                                 down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%key%", keyword);
                             }
                             // With more than one original, each takes the _p page suffix, as comic pages do.
-                            if (big_array_arra.Count > 1)
+                            if (big_array.Count > 1)
                             {
-                                down_targetfolder_big = down_targetfolder_big + "_p" + (big_array_arra.IndexOf(big) + 1);
+                                down_targetfolder_big = down_targetfolder_big + "_p" + (big_array.IndexOf(big) + 1);
                             }
                             kanzen_filename = (down_targetfolder + down_targetfolder_big + big_ext);
                         }
@@ -315,7 +315,7 @@ namespace tinami
                                     // site-relative fallback.
                                     icon = reg_chu_instance.reg_chu_kan(get_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.0-9a-zA-Z]+.(jpg|jpeg|png|gif)). class=.prof_img", icon);
                                     web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                                    web_client_down_class_instance.web_cleint_down_kan(icon, down_targetfolder + down_targetfolder_icon_big + @"/folder.jpg", param2);
+                                    web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon_big + @"/folder.jpg", param2);
                                 }
                             }
                         }
@@ -330,14 +330,14 @@ namespace tinami
                             {
                                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                                 web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                                web_client_down_class_instance.web_cleint_down_kan(big, kanzen_filename, param2);
+                                web_client_down_class_instance.web_client_down_kan(big, kanzen_filename, param2);
                             }
                         }
                         else
                         {
                             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                             web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                            web_client_down_class_instance.web_cleint_down_kan(big, kanzen_filename, param2);
+                            web_client_down_class_instance.web_client_down_kan(big, kanzen_filename, param2);
                         }
                         if (_Form1.CheckBox23.Checked)
                         {//EXIF情報を埋め込む

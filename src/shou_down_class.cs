@@ -52,7 +52,7 @@ namespace tinami
                     string icon = "";
                     icon = reg_chu_instance.reg_chu_kan(get_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.0-9a-zA-Z]+.(jpg|jpeg|png|gif)). class=.prof_img", icon);
                     web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                    web_client_down_class_instance.web_cleint_down_kan(icon, down_targetfolder + down_targetfolder_icon + @"/folder.jpg", param2);
+                    web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon + @"/folder.jpg", param2);
                 }
             }
 
@@ -64,7 +64,7 @@ namespace tinami
             {
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                 web_client_down_class web_client_down_class_instance_2 = new web_client_down_class(_Form1);
-                web_client_down_class_instance_2.web_cleint_down_kan(shou, kanzen_filename, param2);
+                web_client_down_class_instance_2.web_client_down_kan(shou, kanzen_filename, param2);
             }
             if (_Form1.CheckBox23.Checked && File.Exists(kanzen_filename))
             {//EXIF情報を埋め込む

@@ -16,7 +16,7 @@ namespace tinami
         }
 
         //urlをfilenameに保存 (リファラとログインのクッキーを付ける)
-        public void web_cleint_down_kan(string url, string filename, string referer)
+        public void web_client_down_kan(string url, string filename, string referer)
         {
             WebClient web_client_inst = new WebClient();
             try
