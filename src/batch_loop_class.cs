@@ -108,9 +108,9 @@ namespace tinami
 
                 try
                 {
-                  foreach (string row_index in keyword_array)
+                  foreach (string row_st in keyword_array)
                   {
-                     if (keyword_str == row_index) //もし配列に同じものがあったら、ファイルを更新しない
+                     if (keyword_str == row_st) //もし配列に同じものがあったら、ファイルを更新しない
                      {
                      flag_gamen = "off";
                      }
@@ -164,20 +164,20 @@ namespace tinami
             if (!string.IsNullOrEmpty(_Form1.TextBox6.Text))
             {
 
-            string[] keyword_array = new string[0];
+            string[] id_array = new string[0];
 
             if (File.Exists("id.txt"))
             {
-              keyword_array = hokanb_st("id.txt", keyword_array);
+              id_array = hokanb_st("id.txt", id_array);
             }
 
           
 
                 try
                 {
-                  foreach (string row_index in keyword_array)
+                  foreach (string row_st in id_array)
                   {
-                     if (int.Parse(creator_id) == int.Parse(row_index)) //もし配列に同じものがあったら、ファイルを更新しない
+                     if (int.Parse(creator_id) == int.Parse(row_st)) //もし配列に同じものがあったら、ファイルを更新しない
                      {
                      flag_gamen = "off";
                      }

@@ -29,19 +29,19 @@ namespace tinami
             // The base folder is joined to the names below by plain concatenation, so it has to
             // end with a separator for the files to land inside it.
             down_targetfolder = _Form1.TextBox9.Text;
-            string param2 = null;
-            param2 = "http://www.tinami.com/view/" + gazo_id;
+            string view_url = null;
+            view_url = "http://www.tinami.com/view/" + gazo_id;
             string get_data = "";
-            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (param2 + "を取得します"), 2);
+            _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (view_url + "を取得します"), 2);
             http_get_class http_get_class_instance = new http_get_class(_Form1);
-            get_data = http_get_class_instance.http_get_kansu(param2, get_data);
+            get_data = http_get_class_instance.http_get_kansu(view_url, get_data);
             if (form1.stop_flag == "stop")
             {
                 return;
             }
             string kanzen_filename = "";
             string saku_name = "";
-            string saku_name2 = "";
+            string sakusha_name = "";
             string prof_id = "";
             reg_chu_st_class reg_chu_instance = new reg_chu_st_class(_Form1);
             // The title comes from the page's <title> tag. It is passed through kinshi_kansu
@@ -49,8 +49,8 @@ namespace tinami
             saku_name = reg_chu_instance.reg_chu_kan(get_data, "<title>TINAMI - (.*)<\\/title>", saku_name);
             kinshi_class kinshi_kansu_class = new kinshi_class();
             saku_name = kinshi_kansu_class.kinshi_kansu(saku_name, saku_name);
-            saku_name2 = reg_chu_instance.reg_chu_kan(get_data, ">(.*)さんの投稿作品一覧", saku_name2);
-            saku_name2 = kinshi_kansu_class.kinshi_kansu(saku_name2, saku_name2);
+            sakusha_name = reg_chu_instance.reg_chu_kan(get_data, ">(.*)さんの投稿作品一覧", sakusha_name);
+            sakusha_name = kinshi_kansu_class.kinshi_kansu(sakusha_name, sakusha_name);
             // prof_id matches digits only, so it goes into the %saku_id% placeholder without being
             // sanitised.
             prof_id = reg_chu_instance.reg_chu_kan(get_data, "list\\?prof_id=([0-9]+).>.*さんの投稿作品一覧<\\/a>", prof_id);
@@ -100,7 +100,7 @@ namespace tinami
                             // the title or author is doubled so that Regex.Replace keeps it as it is.
                             down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%id%", gazo_id);
                             down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%title%", saku_name.Replace("$", "$$"));
-                            down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%saku%", saku_name2.Replace("$", "$$"));
+                            down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%saku%", sakusha_name.Replace("$", "$$"));
                             down_targetfolder_coma = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_coma, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -120,7 +120,7 @@ namespace tinami
                             down_targetfolder_icon = kinshi_kansu_class.kinshi_kansu(down_targetfolder_icon, down_targetfolder_icon);
                             down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%id%", gazo_id);
                             down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%title%", saku_name.Replace("$", "$$"));
-                            down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%saku%", saku_name2.Replace("$", "$$"));
+                            down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%saku%", sakusha_name.Replace("$", "$$"));
                             down_targetfolder_icon = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -153,7 +153,7 @@ namespace tinami
                                     if (!(string.IsNullOrEmpty(icon)))
                                     {
                                         web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                                        web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon + @"/folder.jpg", param2);
+                                        web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon + @"/folder.jpg", view_url);
                                     }
                                 }
                             }
@@ -170,14 +170,14 @@ namespace tinami
                             {
                                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                                 web_client_down_class web_client_down_class_instance_2 = new web_client_down_class(_Form1);
-                                web_client_down_class_instance_2.web_client_down_kan(coma, kanzen_filename, param2);
+                                web_client_down_class_instance_2.web_client_down_kan(coma, kanzen_filename, view_url);
                             }
                         }
                         else
                         {
                             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                             web_client_down_class web_client_down_class_instance_3 = new web_client_down_class(_Form1);
-                            web_client_down_class_instance_3.web_client_down_kan(coma, kanzen_filename, param2);
+                            web_client_down_class_instance_3.web_client_down_kan(coma, kanzen_filename, view_url);
                         }
 
                         // The existence check covers a download that failed or was skipped, so
@@ -187,7 +187,7 @@ namespace tinami
                             if (System.IO.File.Exists(kanzen_filename))
                             {
                                 exif_write exif_write_instance = new exif_write(_Form1);
-                                exif_write_instance.exif_write_sub(kanzen_filename, saku_name, saku_name, description, saku_name2);
+                                exif_write_instance.exif_write_sub(kanzen_filename, saku_name, saku_name, description, sakusha_name);
                             }
 
                         }
@@ -217,7 +217,7 @@ namespace tinami
                 shou_down_class shou_down_class_instance = new shou_down_class(_Form1);
                 // coma_filename holds the last comic page's file name, or is empty when no pages
                 // were handled.
-                shou_down_class_instance.shou_down_kansu(saku_name, saku_name2, gazo_id, coma_filename, get_data, param2, prof_id, keyword);
+                shou_down_class_instance.shou_down_kansu(saku_name, sakusha_name, gazo_id, coma_filename, get_data, view_url, prof_id, keyword);
             }
             if (form1.stop_flag == "stop")
             {
@@ -246,7 +246,7 @@ namespace tinami
                     _Form1.Invoke(new del_mes(_Form1.mes1_kansu), ("ポストして大きい画像を取得します。。"), 2);
                     http_post_class http_post_class_instance = new http_post_class(_Form1);
                     // The work page is sent both as the target and as the referer.
-                    post_data = http_post_class_instance.http_post(param2, dataString, param2, post_data);
+                    post_data = http_post_class_instance.http_post(view_url, dataString, view_url, post_data);
                     if (form1.stop_flag == "stop")
                     {
                         return;
@@ -273,7 +273,7 @@ namespace tinami
                             down_targetfolder_big = kinshi_kansu_class.kinshi_kansu(down_targetfolder_big, down_targetfolder_big);
                             down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%id%", gazo_id);
                             down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%title%", saku_name.Replace("$", "$$"));
-                            down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%saku%", saku_name2.Replace("$", "$$"));
+                            down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%saku%", sakusha_name.Replace("$", "$$"));
                             down_targetfolder_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_big, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -297,7 +297,7 @@ namespace tinami
                             down_targetfolder_icon_big = kinshi_kansu_class.kinshi_kansu(down_targetfolder_icon_big, down_targetfolder_icon_big);
                             down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%id%", gazo_id);
                             down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%title%", saku_name.Replace("$", "$$"));
-                            down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%saku%", saku_name2.Replace("$", "$$"));
+                            down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%saku%", sakusha_name.Replace("$", "$$"));
                             down_targetfolder_icon_big = System.Text.RegularExpressions.Regex.Replace(down_targetfolder_icon_big, "%saku_id%", prof_id);
                             if (_Form1.RadioButton4.Checked)
                             {
@@ -315,7 +315,7 @@ namespace tinami
                                     // site-relative fallback.
                                     icon = reg_chu_instance.reg_chu_kan(get_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.0-9a-zA-Z]+.(jpg|jpeg|png|gif)). class=.prof_img", icon);
                                     web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                                    web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon_big + @"/folder.jpg", param2);
+                                    web_client_down_class_instance.web_client_down_kan(icon, down_targetfolder + down_targetfolder_icon_big + @"/folder.jpg", view_url);
                                 }
                             }
                         }
@@ -330,21 +330,21 @@ namespace tinami
                             {
                                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                                 web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                                web_client_down_class_instance.web_client_down_kan(big, kanzen_filename, param2);
+                                web_client_down_class_instance.web_client_down_kan(big, kanzen_filename, view_url);
                             }
                         }
                         else
                         {
                             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (coma_filename + "をダウンロードしてます。"), 2);
                             web_client_down_class web_client_down_class_instance = new web_client_down_class(_Form1);
-                            web_client_down_class_instance.web_client_down_kan(big, kanzen_filename, param2);
+                            web_client_down_class_instance.web_client_down_kan(big, kanzen_filename, view_url);
                         }
                         if (_Form1.CheckBox23.Checked)
                         {//EXIF情報を埋め込む
                             if (System.IO.File.Exists(kanzen_filename))
                             {
                                 exif_write exif_write_instance = new exif_write(_Form1);
-                                exif_write_instance.exif_write_sub(kanzen_filename, saku_name, saku_name, description, saku_name2);
+                                exif_write_instance.exif_write_sub(kanzen_filename, saku_name, saku_name, description, sakusha_name);
                             }
                         }
                         if (form1.stop_flag == "stop")
@@ -368,7 +368,7 @@ namespace tinami
                     // When no original-size form is present, this falls back to the normal
                     // main-image download, even if CheckBox1 already ran it.
                     shou_down_class shou_down_class_instance = new shou_down_class(_Form1);
-                    shou_down_class_instance.shou_down_kansu(saku_name, saku_name2, gazo_id, coma_filename, get_data, param2, prof_id, keyword);
+                    shou_down_class_instance.shou_down_kansu(saku_name, sakusha_name, gazo_id, coma_filename, get_data, view_url, prof_id, keyword);
                 }
             }
         }

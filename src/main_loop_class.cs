@@ -27,15 +27,15 @@ namespace tinami
             String open_status;
 
             open_status = "";
-            int copy_int;
-            copy_int = 0;
+            int offset_int;
+            offset_int = 0;
             if (_Form1.CheckBox4.Checked)
             {
                 try
                 {
-                    // copy_int is the starting result offset. It stays 0 when the box is unchecked
+                    // The starting result offset stays 0 when the box is unchecked
                     // or its text is not a number.
-                    copy_int = int.Parse(_Form1.TextBox5.Text);
+                    offset_int = int.Parse(_Form1.TextBox5.Text);
                 }
                 catch (System.Exception ex1)
                 {
@@ -52,9 +52,9 @@ namespace tinami
                 kensaku_szoku1 = "&genrekey=1";
             }
             
-            string fabo_st;
-            fabo_st = null;
-            fabo_st = copy_int.ToString();
+            string offset_st;
+            offset_st = null;
+            offset_st = offset_int.ToString();
 
             string kensaku_db;
             kensaku_db = null;
@@ -189,18 +189,18 @@ namespace tinami
                 // returns "", nothing is downloaded, and the method ends at the next-page check.
                 if (_Form1.RadioButton3.Checked)
                 {
-                    open_status = "http://www.tinami.com/search/list?prof_id=" + usr_id + "&keyword=&search=&genrekey=&period=&offset=" + fabo_st;
+                    open_status = "http://www.tinami.com/search/list?prof_id=" + usr_id + "&keyword=&search=&genrekey=&period=&offset=" + offset_st;
                 }
                 if (_Form1.RadioButton4.Checked)
                 {
                     // Every filter piece begins with & and unselected ones are empty strings, so
                     // they join without gaps or stray separators. The keyword is escaped, so a & or
                     // + in it stays part of it.
-                    open_status = "http://www.tinami.com/search/list?prof_id=&keyword=" + Uri.EscapeDataString(keyword) + kensaku_bool + kensaku_szoku1 + kensaku_period + kensaku_db + kensaku_kate4 + kensaku_kate3 + kensaku_kate2 + kensaku_kate1 + kensaku_toke + kensaku_toke2 + kensaku_cate + kensaku_cate2 + kensaku_cate3 + kensaku_cate4 + kensaku_ranking + kensaku_favorite + "&offset=" + fabo_st;
+                    open_status = "http://www.tinami.com/search/list?prof_id=&keyword=" + Uri.EscapeDataString(keyword) + kensaku_bool + kensaku_szoku1 + kensaku_period + kensaku_db + kensaku_kate4 + kensaku_kate3 + kensaku_kate2 + kensaku_kate1 + kensaku_toke + kensaku_toke2 + kensaku_cate + kensaku_cate2 + kensaku_cate3 + kensaku_cate4 + kensaku_ranking + kensaku_favorite + "&offset=" + offset_st;
                 }
 
                 _Form1.open_url = open_status;
-                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), fabo_st, 3);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), offset_st, 3);
                 _Form1.Invoke(new del_mes(_Form1.mes1_kansu), open_status + "を取得します", 2);
 
             //***************************************
@@ -299,12 +299,12 @@ namespace tinami
             //'マックスでも終了
             if (_Form1.checkBox24.Checked)
             {
-                int maxxx;
+                int max_int;
                 //マックス数値チェック
-                maxxx = 0;
+                max_int = 0;
                 try
                 {
-                    maxxx = int.Parse(_Form1.textBox10.Text);
+                    max_int = int.Parse(_Form1.textBox10.Text);
                 } 
                 catch (System.Exception ex4)
                 {
@@ -315,7 +315,7 @@ namespace tinami
                 // The limit is compared before the offset advances, so the page at the limit is
                 // still fetched. Start 0 and limit 40 give offsets 0, 20 and 40. A non-numeric
                 // limit counts as 0 and stops after the current page.
-                if (maxxx <= copy_int)
+                if (max_int <= offset_int)
                  {
                  //終了
                     break;
@@ -324,9 +324,8 @@ namespace tinami
             }
             //''マックスで終了ここまで
 
-          copy_int = copy_int + 20;
-          // fabo_st is the offset text placed in the next request URL.
-          fabo_st= copy_int.ToString();
+          offset_int = offset_int + 20;
+          offset_st= offset_int.ToString();
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "", 4);
 
         }// do
