@@ -45,12 +45,10 @@ namespace tinami
             req.CookieContainer = http_post_class.cc;
             //レスポンスの取得
             res = req.GetResponse();
-            resStrm = null;
             resStrm = res.GetResponseStream();
             //エンコード方式の取得
-            System.Text.Encoding enc = null;
             // The body is always decoded as UTF-8, whatever charset the response declares.
-            enc = System.Text.Encoding.GetEncoding("utf-8");
+            System.Text.Encoding enc = System.Text.Encoding.GetEncoding("utf-8");
             streamReader = new StreamReader(resStrm, enc);
             watashi = streamReader.ReadToEnd();
             //文字列watashiに返す
@@ -67,7 +65,7 @@ namespace tinami
             }
             else
             {
-                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "エラー" + we.Message.ToString(), 2);
+                _Form1.Invoke(new del_mes(_Form1.mes1_kansu), "エラー" + we.Message, 2);
             }
             // On failure the error is only reported, and the value the caller passed in as watashi
             // is handed back unchanged.

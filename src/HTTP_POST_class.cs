@@ -68,8 +68,7 @@ namespace tinami
                 //応答データを受信するためのStreamを取得 
                 Stream resStrm = webRes.GetResponseStream();
                 //受信して表示
-                System.Text.Encoding enc2 = null;
-                enc2 = System.Text.Encoding.GetEncoding("UTF-8");
+                System.Text.Encoding enc2 = System.Text.Encoding.GetEncoding("UTF-8");
                 StreamReader sr = new System.IO.StreamReader(resStrm, enc2);
                 watashi = sr.ReadToEnd();
                 sr.Close();

@@ -60,7 +60,6 @@ namespace tinami
             }
 
             //    ''クッキー取得
-            //    '' クッキー取得
             string u_name;
             u_name = _Form1.TextBox19.Text;
             string u_pass;

@@ -24,11 +24,9 @@ namespace tinami
         {
 
             Form1 form1 = new Form1();
-            Form1 form1_instance = new Form1();
-            object down_targetfolder = "./";
             // The base folder is joined to the names below by plain concatenation, so it has to
             // end with a separator for the files to land inside it.
-            down_targetfolder = _Form1.TextBox9.Text;
+            string down_targetfolder = _Form1.TextBox9.Text;
             string view_url = null;
             view_url = "http://www.tinami.com/view/" + gazo_id;
             string get_data = "";
@@ -63,8 +61,7 @@ namespace tinami
             // The page counter starts at 1 and rises once per comic page. It gives the _p1, _p2…
             // suffix.
             int zoku_number = 1;
-            string cv_zoku_number = null;
-            cv_zoku_number = (zoku_number.ToString());
+            string cv_zoku_number = zoku_number.ToString();
             string coma_filename = "";
             if (_Form1.CheckBox2.Checked)
             {
@@ -81,8 +78,7 @@ namespace tinami
                     {
                         coma_filename = System.IO.Path.GetFileName(coma);
                         string ext_coma_filename = "";
-                        string coma_ext = ".jpg";
-                        coma_ext = System.IO.Path.GetExtension(coma);
+                        string coma_ext = System.IO.Path.GetExtension(coma);
                         // The suffix is applied only to template names. With template "%title%",
                         // title "abc" and a second page saved as .png, the file is folder +
                         // "abc_p2.png".
@@ -251,7 +247,6 @@ namespace tinami
                     {
                         return;
                     }
-                    string big_filename = "";
                     System.Collections.ArrayList big_array = new System.Collections.ArrayList();
                     reg_chu_Array_class reg_chu_Array_class_instance_2 = new reg_chu_Array_class(_Form1);
                     // Every site image URL in the POST response is downloaded, not just the first
@@ -259,11 +254,8 @@ namespace tinami
                     big_array = reg_chu_Array_class_instance_2.reg_chu_kan_Array(post_data, @"(http:\/\/[\-_.0-9a-zA-Z]+tinami.com\/[\/\-_.a-z0-9A-Z]+.(jpg|png|gif|jpeg))", big_array);
                     foreach (string big in big_array)
                     {
-                        big_filename = big;
-                        string big_ext = ".jpg";
-                        big_ext = System.IO.Path.GetExtension(big_filename
-                            );
-                        coma_filename = System.IO.Path.GetFileName(big_filename);
+                        string big_ext = System.IO.Path.GetExtension(big);
+                        coma_filename = System.IO.Path.GetFileName(big);
                         string down_targetfolder_big = "";
                         // Without a template, the original keeps its URL file name.
                         kanzen_filename = (down_targetfolder + coma_filename);

@@ -23,7 +23,6 @@ namespace tinami
             // frm_RESULT is a separate local instance read only for its stop_flag, which ends both
             // the page loop and the per-image loop.
             Form1 frm_RESULT = new Form1(); //生成する
-            Form1 frm_wait = new Form1();
             String open_status;
 
             open_status = "";
@@ -53,11 +52,9 @@ namespace tinami
             }
             
             string offset_st;
-            offset_st = null;
             offset_st = offset_int.ToString();
 
             string kensaku_db;
-            kensaku_db = null;
             //検索方法
             kensaku_db = "&sort=new";
             if (_Form1.RadioButton8.Checked)

@@ -33,7 +33,8 @@ namespace tinami
             description = reg_chu_instance.reg_chu_kan_single(get_data, "og:description\" content=\"(.*?)\"", description);
             string shou_ext = Path.GetExtension(shou);
             coma_filename = Path.GetFileName(shou);
-            // Without a template, the main image keeps its URL file name, as the original does.
+            // Without a template, the main image keeps its URL file name, as the original-size image
+            // does in down_class.
             string kanzen_filename = (down_targetfolder + coma_filename);
             string down_targetfolder_shou = "";
             if (_Form1.RadioButton19.Checked)
