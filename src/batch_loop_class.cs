@@ -85,7 +85,7 @@ namespace tinami
 
 
 
-        string flag_gamen = "";
+        string flag_kousin = "";
 
         //保管する
         //id、キーワード貯める
@@ -112,7 +112,7 @@ namespace tinami
                   {
                      if (keyword_str == row_st) //もし配列に同じものがあったら、ファイルを更新しない
                      {
-                     flag_gamen = "off";
+                     flag_kousin = "off";
                      }
                  }
 
@@ -126,17 +126,17 @@ namespace tinami
                 //null、1文字はファイルを更新しない
                 if (string.IsNullOrEmpty(keyword_str))
                 {
-                flag_gamen = "off";
+                flag_kousin = "off";
                 }
 
                 if (keyword_str.Length == 1)
                 {
-                flag_gamen = "off";
+                flag_kousin = "off";
                 }
 
 
                 //ファイルを更新します
-                if (flag_gamen != "off")
+                if (flag_kousin != "off")
                 {
 
                 try
@@ -179,7 +179,7 @@ namespace tinami
                   {
                      if (int.Parse(creator_id) == int.Parse(row_st)) //もし配列に同じものがあったら、ファイルを更新しない
                      {
-                     flag_gamen = "off";
+                     flag_kousin = "off";
                      }
                  }
 
@@ -194,12 +194,12 @@ namespace tinami
                 //null
                 if (string.IsNullOrEmpty(creator_id))
                 {
-                flag_gamen = "off";
+                flag_kousin = "off";
                 }
 
 
                 //ファイルを更新します
-                if (flag_gamen != "off")
+                if (flag_kousin != "off")
                 {
 
                 try
