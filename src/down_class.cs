@@ -27,8 +27,7 @@ namespace tinami
             // The base folder is joined to the names below by plain concatenation, so it has to
             // end with a separator for the files to land inside it.
             string down_targetfolder = _Form1.TextBox9.Text;
-            string view_url = null;
-            view_url = "http://www.tinami.com/view/" + gazo_id;
+            string view_url = "http://www.tinami.com/view/" + gazo_id;
             string get_data = "";
             _Form1.Invoke(new del_mes(_Form1.mes1_kansu), (view_url + "を取得します"), 2);
             http_get_class http_get_class_instance = new http_get_class(_Form1);
